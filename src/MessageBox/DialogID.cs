@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Vector.ITE.ApplicationReusables.Properties;
 
 namespace Vector.ITE.ApplicationReusables.MessageBox
 {

@@ -7,9 +7,6 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
     using System.Linq;
     using System.Windows.Forms;
 
-    using DevExpress.DocumentView;
-    using DevExpress.DocumentView.Controls;
-    using DevExpress.Skins;
     using DevExpress.XtraEditors;
     using DevExpress.XtraVerticalGrid;
     using DevExpress.XtraVerticalGrid.Events;

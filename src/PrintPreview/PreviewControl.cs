@@ -4,9 +4,7 @@ using DevExpress.Utils;
 
 namespace Vector.ITE.ApplicationReusables.PrintPreview
 {
-    using DevExpress.DocumentView.Controls;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraPrinting.Native;
     using DevExpress.XtraVerticalGrid;
     using DevExpress.XtraVerticalGrid.Rows;
     using System.Collections.Generic;
