@@ -85,9 +85,10 @@ namespace Vector.ITE.ApplicationReusables
 
             if (msgBox.IsHidden)
             {
-                // A hidden box is not shown; it yields the fixed default for its ID, which throws
-                // for IDs outside that table.
-                return RememberResult(msgBox.ID, GetHideableUncheckedValue(msgBox.ID));
+                // A hidden box is not shown. Interactively it yields the remembered answer that
+                // LoadSettings read; in non-interactive mode the fixed default for its ID, which
+                // throws for IDs outside that table.
+                return RememberResult(msgBox.ID, EnableUserInteraction ? msgBox.DialogResult : GetHideableUncheckedValue(msgBox.ID));
             }
 
             DialogResult result = ShowForm(msgBox, msgBox.ID, owner);
