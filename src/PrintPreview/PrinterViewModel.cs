@@ -79,9 +79,9 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
     {
       // Stored as whole percent, so Scale is always a multiple of 0.01, e.g. 150 gives 1.5.
       get { return ScaleInPercent / 100f; }
-      // The cast truncates rather than rounds: 0.999 becomes 99, not 100, and 0.005 becomes 0,
-      // which ScaleInPercent then raises to 1.
-      set { ScaleInPercent = (int)( value * 100 ); }
+      // Rounded to the nearest percent: 0.999 becomes 100, and 0.004 becomes 0, which
+      // ScaleInPercent then raises to 1.
+      set { ScaleInPercent = (int)Math.Round( value * 100 ); }
     }
 
     #region read only printer properties
