@@ -107,6 +107,7 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
 
         public void PersistSettings()
         {
+            PersistentStorageService.Instance.ApplicationUserData.SetValue(EnumSettingsOwner.User, "SelectedPrinter", SelectedPrinterFullName);
             PersistencyHelper.WriteToPersistency(SelectedPrinter);
         }
     }
