@@ -48,6 +48,13 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
                     ViewModel.SelectedPrinter.Landscape = report.InitialValueLandscape;
                     ViewModel.SelectedPrinter.ConfigurationChanged += PrinterViewModelOnConfigurationChanged;
                 }
+                // Mono's BindingSource drops a DataMember that was set before its parent source
+                // held an object, so the list sources are given their members again.
+                mBindingSourcePrinters.DataMember = "AvailablePrinters";
+                mBindingSourceScale.DataMember = "AvailableScaleScaleConfigurations";
+                availablePrinterMarginsBindingSource.DataMember = "AvailablePrinterMargins";
+                mBindingSourceLandscape.DataMember = "AvailablePaperOrientations";
+                mBindingSourcePaperSize.DataMember = "AvailablePaperSizes";
 
                 if (mReport.CustomConfigControl != null)
                 {
