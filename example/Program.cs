@@ -1,9 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList.Columns;
 using Vector.ITE.ApplicationReusables.MessageBox;
+using Vector.ITE.ApplicationReusables.PrintPreview;
 using Vector.ITE.ApplicationReusables.SearchPanel;
 
 namespace Vector.ITE.ApplicationReusables.Example
@@ -81,6 +83,12 @@ namespace Vector.ITE.ApplicationReusables.Example
                     break;
                 case "invoke":
                     Invoke();
+                    break;
+                case "print":
+                    using (var dialog = new PrintPreviewWithSetup(new TextReport(File.ReadAllLines(input[0]))))
+                    {
+                        Console.WriteLine(dialog.ShowDialog());
+                    }
                     break;
                 default:
                     Console.Error.WriteLine("Unknown job '{0}'.", args[0]);
