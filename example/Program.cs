@@ -152,11 +152,16 @@ namespace Vector.ITE.ApplicationReusables.Example
         {
             using (var form = new Form { Text = "Search", Width = 500, Height = 90 })
             {
-                var panel = new TextBoxSearchPanel { Dock = DockStyle.Top };
+                // The close button comes first in the tab order, so the box starts unfocused and
+                // shows its placeholder, as beside the list it searches in a program.
+                var close = new Button { Text = "Close", Dock = DockStyle.Bottom, TabIndex = 0 };
+                close.Click += (s, e) => form.Close();
+                var panel = new TextBoxSearchPanel { Dock = DockStyle.Top, TabIndex = 1 };
                 panel.OnNextClick = (s, e) => Console.WriteLine("next: " + panel.GetSearchText());
                 panel.OnPreviousClick = (s, e) => Console.WriteLine("previous: " + panel.GetSearchText());
                 panel.OnTextBoxTextChanged = (s, e) => Console.WriteLine("text: " + panel.GetSearchText());
                 form.Controls.Add(panel);
+                form.Controls.Add(close);
                 Application.Run(form);
             }
         }
