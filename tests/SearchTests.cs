@@ -37,7 +37,14 @@ namespace Vector.ITE.ApplicationReusables.Tests
                     form.Close();
                 }
             };
-            Application.Run(form);
+            // A step that never comes closes the form after a while, so the test fails
+            // instead of hanging.
+            using (var timeout = new System.Windows.Forms.Timer { Interval = 10000 })
+            {
+                timeout.Tick += (s, e) => form.Close();
+                timeout.Start();
+                Application.Run(form);
+            }
             failure?.Throw();
         }
 
