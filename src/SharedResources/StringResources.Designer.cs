@@ -132,7 +132,7 @@ namespace Vector.ITE.SharedResources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The following files of the project are read-only and cannot be saved:
+        ///   Looks up a localized string similar to These project files are read-only and cannot be saved:
         ///{0}.
         /// </summary>
         internal static string SaveReadOnlyProjectDialogText {
