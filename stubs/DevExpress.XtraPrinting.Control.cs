@@ -87,6 +87,8 @@ namespace DevExpress.XtraPrinting.Control
             Controls.Add(hScrollBar);
             Controls.Add(vScrollBar);
             Controls.Add(sidePanel);
+            // Bindings such as ShowPageMargins follow their view model under Mono too.
+            DevExpress.XtraEditors.BoundValueRefresher.Attach(this);
         }
 
         /// <summary>
