@@ -351,6 +351,7 @@ namespace DevExpress.XtraPrinting
                 {
                     return;
                 }
+                TurnLandscapePaper(printDocument);
 
                 var nextPage = 0;
                 printDocument.PrintPage += (sender, args) =>
@@ -375,6 +376,26 @@ namespace DevExpress.XtraPrinting
                 };
                 printDocument.Print();
             }
+        }
+
+        /// <summary>
+        /// Gives a landscape print document, in place of its turned paper, a portrait paper of the
+        /// turned size. Mono lays a landscape page out across the paper itself and then also asks
+        /// CUPS to print landscape, which turns every page after the first once more. The page
+        /// settings are copied, so the settings a <see cref="StartPrint"/> handler passed stay as they were.
+        /// </summary>
+        private static void TurnLandscapePaper(PrintDocument printDocument)
+        {
+            var pageSettings = printDocument.DefaultPageSettings;
+            if (!pageSettings.Landscape)
+            {
+                return;
+            }
+            var paper = pageSettings.PaperSize;
+            var turned = (PageSettings)pageSettings.Clone();
+            turned.Landscape = false;
+            turned.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
+            printDocument.DefaultPageSettings = turned;
         }
 
         /// <summary>
