@@ -154,11 +154,34 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
     {
       using (var printDialog = new PrintDialog())
       {
-        printDialog.PrinterSettings = (PrinterSettings)printerSettings.Clone();
+        printDialog.PrinterSettings = CopyPrinterSettings(printerSettings);
         // the older dialog does not open on 64 bit Windows
         printDialog.UseEXDialog = true;
         return printDialog.ShowDialog(owner) == DialogResult.OK ? printDialog.PrinterSettings : null;
       }
+    }
+
+    /// <summary>
+    /// copies the printer, the job settings and the page settings by hand, because Mono's
+    /// PrinterSettings.Clone returns empty settings of the default printer
+    /// </summary>
+    private static PrinterSettings CopyPrinterSettings(PrinterSettings printerSettings)
+    {
+      var copy = new PrinterSettings
+      {
+        PrinterName = printerSettings.PrinterName,
+        Copies = printerSettings.Copies,
+        Collate = printerSettings.Collate,
+        Duplex = printerSettings.Duplex,
+        PrintRange = printerSettings.PrintRange,
+        PrintToFile = printerSettings.PrintToFile
+      };
+      var pageSettings = printerSettings.DefaultPageSettings;
+      copy.DefaultPageSettings.PaperSize = pageSettings.PaperSize;
+      copy.DefaultPageSettings.PaperSource = pageSettings.PaperSource;
+      copy.DefaultPageSettings.Landscape = pageSettings.Landscape;
+      copy.DefaultPageSettings.Margins = (Margins)pageSettings.Margins.Clone();
+      return copy;
     }
   }
 }
