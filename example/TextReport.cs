@@ -103,21 +103,30 @@ namespace Vector.ITE.ApplicationReusables.Example
                     return 1f;
             }
 
-            float width;
-            using (var bitmap = new Bitmap(1, 1))
-            using (var graphics = Graphics.FromImage(bitmap))
-            using (var font = new Font(FontFamily.GenericMonospace, mFontSize, GraphicsUnit.World))
-            {
-                graphics.PageUnit = GraphicsUnit.Inch;
-                graphics.PageScale = 0.01f;
-                width = mLines.Select(l => graphics.MeasureString(l, font).Width).DefaultIfEmpty(1f).Max();
-            }
-            var scale = content.Width / Math.Max(1f, width);
+            // Text does not grow exactly with its size, so the lines are measured again at the
+            // scale found first.
+            var scale = content.Width / GetWidestLine(1f);
+            scale = content.Width / GetWidestLine(scale);
             if (selectedPrinter.ScaleType == ScaleType.FitContentToSinglePage)
             {
                 scale = Math.Min(scale, content.Height / (Math.Max(1, mLines.Length) * mFontSize * 1.2f));
             }
             return Math.Max(0.01f, Math.Min(9.99f, scale));
+        }
+
+        /// <summary>
+        /// The width of the longest line drawn at the given scale, divided by the scale; at least 1.
+        /// </summary>
+        private float GetWidestLine(float scale)
+        {
+            using (var bitmap = new Bitmap(1, 1))
+            using (var graphics = Graphics.FromImage(bitmap))
+            using (var font = new Font(FontFamily.GenericMonospace, mFontSize * scale, GraphicsUnit.World))
+            {
+                // Measured as the printing system prints: on an image of 300 dots per inch.
+                graphics.ScaleTransform(3f, 3f);
+                return Math.Max(1f, mLines.Select(l => graphics.MeasureString(l, font).Width / scale).DefaultIfEmpty(1f).Max());
+            }
         }
     }
 }
