@@ -109,9 +109,9 @@ namespace Vector.ITE.ApplicationReusables.Example
         {
             var service = UserInteractionService.Instance;
             service.EnableUserInteraction = false;
-            var ids = responses.Select(r => r.Split('=')).Select(p => Parse<DialogID>(p[0])).ToList();
-            responses.Select(r => r.Split('=')).ToList().ForEach(p => service.AddDialogResponse(Parse<DialogID>(p[0]), Parse<DialogResult>(p[1])));
-            ids.ForEach(id => service.ShowMessageBox("Scripted " + id, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, id));
+            var pairs = responses.Select(r => r.Split('=')).ToList();
+            pairs.ForEach(p => service.AddDialogResponse(Parse<DialogID>(p[0]), Parse<DialogResult>(p[1])));
+            pairs.ForEach(p => service.ShowMessageBox("Scripted " + p[0], MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, Parse<DialogID>(p[0])));
             foreach (var shown in service.GetShownDialogs())
             {
                 Console.WriteLine("{0}={1}", shown.Key, shown.Value);
