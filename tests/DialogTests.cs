@@ -45,16 +45,34 @@ namespace Vector.ITE.ApplicationReusables.Tests
         }
 
         [Fact]
-        public void InputDialogDisablesOkAndShowsTheErrorWhileTheInputIsInvalid()
+        public void InputDialogRefusesAnInvalidInputOnOkAndStaysOpenForTheCorrection()
         {
             using (var dialog = new UserInputDialog(false, new NotEmptyValidator()))
+            using (var timer = new Timer { Interval = 50 })
             {
-                bool okWhileEmpty = true, okWhenFilled = false;
+                bool errorBoxClosed = false, stayedOpen = false, okWhileEmpty = true, okWhenFilled = false;
                 string errorWhileEmpty = null, errorWhenFilled = null;
                 dialog.Shown += (s, e) =>
                 {
+                    timer.Start();
+                    Find<Button>(dialog, "btnOK").PerformClick();
+                };
+                timer.Tick += (s, e) =>
+                {
+                    // The error box refusing the empty default is the other open form.
+                    var errorBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dialog);
+                    if (!errorBoxClosed)
+                    {
+                        errorBoxClosed = (errorBox != null);
+                        errorBox?.Close();
+                        return;
+                    }
+                    timer.Stop();
+                    stayedOpen = dialog.Visible && (errorBox == null);
+
                     var textBox = Find<TextBox>(dialog, "tbUserInput");
                     var ok = Find<Button>(dialog, "btnOK");
+                    textBox.Text = "x";
                     textBox.Text = "";
                     okWhileEmpty = ok.Enabled;
                     errorWhileEmpty = ErrorTextOf(dialog, textBox);
@@ -64,7 +82,8 @@ namespace Vector.ITE.ApplicationReusables.Tests
                     ok.PerformClick();
                 };
 
-                Assert.Equal(DialogResult.OK, dialog.ShowDialog("Name:", "default", "New item"));
+                Assert.Equal(DialogResult.OK, dialog.ShowDialog("Name:", "", "New item"));
+                Assert.True(stayedOpen);
                 Assert.Equal("Alice", dialog.UserInput);
                 Assert.Equal("New item", dialog.Text);
                 Assert.False(okWhileEmpty);

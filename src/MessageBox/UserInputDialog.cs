@@ -70,7 +70,7 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
         public string UserInput { get; private set; }
 
         /// <summary>
-        /// Runs before the OK button's DialogResult closes the form.
+        /// Closes the form with OK only when the input is valid; the OK button has no DialogResult of its own.
         /// </summary>
         void btnOK_Click(object sender, EventArgs e)
         {
@@ -81,13 +81,14 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
             if (!isValid)
             {
                 System.Windows.Forms.MessageBox.Show(errorText, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // Resetting to None keeps the dialog open after the error is shown; UserInput
+                // The result stays None, so the dialog stays open after the error is shown; UserInput
                 // keeps its previous value.
                 DialogResult = DialogResult.None;
                 return;
             }
 
             UserInput = tbUserInput.Text;
+            DialogResult = DialogResult.OK;
         }
 
         void tbName_TextChanged(object sender, EventArgs e)
