@@ -19,6 +19,28 @@ namespace DevExpress.Utils
     }
 
     /// <summary>
+    /// Draws the text of a cell of the editors and grids, on one line, cut off with an ellipsis where
+    /// it does not fit.
+    /// </summary>
+    internal static class CellText
+    {
+        public static void Draw(Graphics graphics, string text, Font font, Rectangle bounds, HorzAlignment alignment, Color color)
+        {
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
+            switch (alignment)
+            {
+                case HorzAlignment.Center:
+                    flags |= TextFormatFlags.HorizontalCenter;
+                    break;
+                case HorzAlignment.Far:
+                    flags |= TextFormatFlags.Right;
+                    break;
+            }
+            TextRenderer.DrawText(graphics, text, font, bounds, color, flags);
+        }
+    }
+
+    /// <summary>
     /// How a value is formatted for display.
     /// </summary>
     public enum FormatType

@@ -319,7 +319,7 @@ namespace DevExpress.XtraEditors
                 var columns = Properties.Columns.Where(c => c.Visible).ToList();
                 if ((e.State & DrawItemState.ComboBoxEdit) != 0 || columns.Count == 0)
                 {
-                    DrawCell(e, Items[e.Index].ToString(), e.Bounds, HorzAlignment.Near);
+                    CellText.Draw(e.Graphics, Items[e.Index].ToString(), e.Font, e.Bounds, HorzAlignment.Near, e.ForeColor);
                 }
                 else
                 {
@@ -329,7 +329,7 @@ namespace DevExpress.XtraEditors
                     {
                         var width = e.Bounds.Width * Math.Max(column.Width, 1) / totalWidth;
                         var cell = new Rectangle(left, e.Bounds.Top, width, e.Bounds.Height);
-                        DrawCell(e, FormatCell(column, GetMemberValue(mItems[e.Index], column.FieldName)), cell, column.Alignment);
+                        CellText.Draw(e.Graphics, FormatCell(column, GetMemberValue(mItems[e.Index], column.FieldName)), e.Font, cell, column.Alignment, e.ForeColor);
                         left += width;
                     }
                 }
@@ -365,21 +365,6 @@ namespace DevExpress.XtraEditors
                 return formattable.ToString(column.FormatString, CultureInfo.CurrentCulture);
             }
             return Convert.ToString(value, CultureInfo.CurrentCulture);
-        }
-
-        private static void DrawCell(DrawItemEventArgs e, string text, Rectangle bounds, HorzAlignment alignment)
-        {
-            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine;
-            switch (alignment)
-            {
-                case HorzAlignment.Center:
-                    flags |= TextFormatFlags.HorizontalCenter;
-                    break;
-                case HorzAlignment.Far:
-                    flags |= TextFormatFlags.Right;
-                    break;
-            }
-            TextRenderer.DrawText(e.Graphics, text, e.Font, bounds, e.ForeColor, flags);
         }
 
         private void ApplyProperties()
