@@ -161,6 +161,10 @@ namespace Vector.ITE.ApplicationReusables.Tests
             Assert.Equal(250, next.ScaleInPercent);
             Assert.Equal(3, next.PrinterSettings.Copies);
             Assert.Equal(new[] { 2, 3 }, next.PagesToPrint.Select(p => p.PageNumber));
+
+            // A name that matches none of the printers leaves no printer selected.
+            setup.SelectedPrinterFullName = "No such printer";
+            Assert.Null(setup.SelectedPrinter);
         }
 
         private static PrinterViewModel InitializedDefaultPrinter()

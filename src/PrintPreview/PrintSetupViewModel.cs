@@ -50,7 +50,7 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
                     return;
                 }
 
-                if (!value.IsInitialized)
+                if (value != null && !value.IsInitialized)
                 {
                     // Printer view models are initialized lazily, only on the first selection.
                     PrinterViewModelFactory.InitViewModel(value);

@@ -54,10 +54,10 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
     /// scaling, copies, page range and page count
     /// </summary>
     /// <param name="previous">the printer selected so far; without one nothing is done</param>
-    /// <param name="selected">the newly selected, initialized printer</param>
+    /// <param name="selected">the newly selected, initialized printer; without one nothing is done</param>
     public static void TryMergePrinterSettings(PrinterViewModel previous, PrinterViewModel selected)
     {
-      if (previous == null)
+      if (previous == null || selected == null)
       {
         return;
       }
