@@ -410,7 +410,6 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
             // 
             // mBtnPrint
             // 
-            this.mBtnPrint.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.mBtnPrint, "mBtnPrint");
             this.mBtnPrint.Name = "mBtnPrint";
             this.mBtnPrint.Click += new System.EventHandler(this.BtnPrintClick);

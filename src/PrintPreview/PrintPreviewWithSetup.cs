@@ -188,27 +188,33 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
                     var printerViewModel = ViewModel.SelectedPrinter;
                     // The handler is detached while the report is updated and Scale is written
                     // back, because those writes raise ConfigurationChanged and would call this
-                    // method again recursively. It is reattached on the success path only, so an
-                    // exception inside leaves it detached.
+                    // method again recursively. It is reattached in finally, so an exception inside
+                    // does not leave it detached.
                     printerViewModel.ConfigurationChanged -= PrinterViewModelOnConfigurationChanged;
-                    mReport.UpdatePrintSettings(printerViewModel);
-                    var scaleFactor = mReport.PrintingSystemBase.Document.ScaleFactor;
-                    switch (printerViewModel.ScaleType)
+                    try
                     {
-                        // In the fit modes the document chooses the scale, so the view model
-                        // follows the document here. In other modes the user's value stays.
-                        case ScaleType.FitContentToPagesWidth:
-                        case ScaleType.FitContentToSinglePage:
-                            // The 0.001 tolerance keeps float noise from rewriting Scale. Each
-                            // write raises a change and rebuilds the document, so exact comparison
-                            // could keep the preview rebuilding.
-                            if (Math.Abs(printerViewModel.Scale - scaleFactor) > 0.001)
-                            {
-                                printerViewModel.Scale = scaleFactor;
-                            }
-                            break;
+                        mReport.UpdatePrintSettings(printerViewModel);
+                        var scaleFactor = mReport.PrintingSystemBase.Document.ScaleFactor;
+                        switch (printerViewModel.ScaleType)
+                        {
+                            // In the fit modes the document chooses the scale, so the view model
+                            // follows the document here. In other modes the user's value stays.
+                            case ScaleType.FitContentToPagesWidth:
+                            case ScaleType.FitContentToSinglePage:
+                                // The 0.001 tolerance keeps float noise from rewriting Scale. Each
+                                // write raises a change and rebuilds the document, so exact comparison
+                                // could keep the preview rebuilding.
+                                if (Math.Abs(printerViewModel.Scale - scaleFactor) > 0.001)
+                                {
+                                    printerViewModel.Scale = scaleFactor;
+                                }
+                                break;
+                        }
                     }
-                    printerViewModel.ConfigurationChanged += PrinterViewModelOnConfigurationChanged;
+                    finally
+                    {
+                        printerViewModel.ConfigurationChanged += PrinterViewModelOnConfigurationChanged;
+                    }
                 }
             }
             catch (Exception exception)
@@ -243,9 +249,10 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
                     ViewModel.SelectedPrinter.GetDataSourceIndexOfPageIndex(page.Index) < 0
                 ).ToList().ForEach(item => mReport.PrintingSystemBase.Pages.Remove(item));
                 mReport.PrintingSystemBase.ContinuousPageNumbering = false;
-                // The Print button carries DialogResult.OK, so the form closes and settings
-                // persist even when this call fails and is only logged.
+                // The dialog closes with OK, and the settings persist, only when this call
+                // succeeds; a failure is logged and the dialog stays open.
                 mReport.PrintDocument(ViewModel.SelectedPrinter);
+                DialogResult = DialogResult.OK;
             }
             catch (Exception exception)
             {
@@ -298,6 +305,7 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
             if (mReport == null || mReport.PrintingSystemBase == null) return;
             mReport.PrintingSystemBase.StartPrint -= PrintingSystemBaseOnStartPrint;
             mReport.PrintingSystemBase.AfterMarginsChange -= PrintingSystemOnAfterMarginsChange;
+            mReport.PrintingSystemBase.AfterBuildPages -= PrintingSystemBaseOnAfterBuildPages;
             mReport.DocumentSizeChanged -= ReportOnDocumentSizeChanged;
             ResetWinFormsStyleBugfix();
         }
