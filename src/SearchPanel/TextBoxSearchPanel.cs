@@ -30,7 +30,9 @@ namespace Vector.ITE.ApplicationReusables.SearchPanel
             mTextBoxSearch.Text = GUIResources.EmtpySearchTextBoxString;
             mTextBoxSearch.Font = new Font(mTextBoxSearch.Font, FontStyle.Italic);
 
-            ToolTip toolTip1 = new ToolTip();
+            // The tooltip goes into the designer's container, so Dispose releases it with the panel.
+            components = new System.ComponentModel.Container();
+            ToolTip toolTip1 = new ToolTip(components);
             toolTip1.SetToolTip(mBtnNextResult, string.Format(CultureInfo.CurrentCulture, GUIResources.BtnSearchNextToolTip));
             toolTip1.SetToolTip(mBtnPreviousResult, string.Format(CultureInfo.CurrentCulture, GUIResources.BtnSearchPrevToolTip));
         }
