@@ -240,14 +240,14 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
         {
             // RetryCancel and AbortRetryIgnore show no OK, Yes or No button; RetryCancel still
             // shows Cancel.
-            var flag = (buttons == MessageBoxButtons.OK) || (buttons == MessageBoxButtons.OKCancel);
+            var show = (buttons == MessageBoxButtons.OK) || (buttons == MessageBoxButtons.OKCancel);
 
-            if (flag)
+            if (show)
             {
                 AcceptButton = mBtnOK;
             }
 
-            return flag;
+            return show;
         }
 
         /// <summary>
@@ -257,14 +257,14 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
         /// <returns><c>true</c> if the Yes button is shown.</returns>
         private bool ShowYes(MessageBoxButtons buttons)
         {
-            var flag = (buttons == MessageBoxButtons.YesNo) || (buttons == MessageBoxButtons.YesNoCancel);
+            var show = (buttons == MessageBoxButtons.YesNo) || (buttons == MessageBoxButtons.YesNoCancel);
 
-            if (flag)
+            if (show)
             {
                 AcceptButton = mBtnYes;
             }
 
-            return flag;
+            return show;
         }
 
         /// <summary>
@@ -274,8 +274,7 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
         /// <returns><c>true</c> if the No button is shown.</returns>
         private bool ShowNo(MessageBoxButtons buttons)
         {
-            var flag = (buttons == MessageBoxButtons.YesNo) || (buttons == MessageBoxButtons.YesNoCancel);
-            return flag;
+            return (buttons == MessageBoxButtons.YesNo) || (buttons == MessageBoxButtons.YesNoCancel);
         }
 
         /// <summary>
@@ -285,15 +284,15 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
         /// <returns><c>true</c> if the Cancel button is shown.</returns>
         private bool ShowCancel(MessageBoxButtons buttons)
         {
-            var flag = (buttons == MessageBoxButtons.OKCancel) || (buttons == MessageBoxButtons.RetryCancel) 
+            var show = (buttons == MessageBoxButtons.OKCancel) || (buttons == MessageBoxButtons.RetryCancel) 
                 || (buttons == MessageBoxButtons.YesNoCancel);
 
-            if (flag)
+            if (show)
             {
                 CancelButton = mBtnCancel;
             }
 
-            return flag;
+            return show;
         }
 
         /// <summary>

@@ -28,22 +28,22 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
         protected void SetLabelTextTop(String text)
         {
             mLblText1.Text = text;
-            SizeF mLblPreferredSize = mLblText1.GetPreferredSize(mLblText1.Size);
+            Size preferredSize = mLblText1.GetPreferredSize(mLblText1.Size);
 
-            if (mLblPreferredSize.Height > mLblText1.Height)
+            if (preferredSize.Height > mLblText1.Height)
             {
-                Height += 4 + Convert.ToInt32(mLblPreferredSize.Height) - mLblText1.Height;
+                Height += 4 + preferredSize.Height - mLblText1.Height;
             }
         }
 
         protected void SetLabelTextBottom(String text)
         {
             mLblText2.Text = text;
-            SizeF mLblPreferredSize = mLblText2.GetPreferredSize(mLblText2.Size);
+            Size preferredSize = mLblText2.GetPreferredSize(mLblText2.Size);
 
-            if (mLblPreferredSize.Height > mLblText2.Height)
+            if (preferredSize.Height > mLblText2.Height)
             {
-                Height += 4 + Convert.ToInt32(mLblPreferredSize.Height) - mLblText2.Height;
+                Height += 4 + preferredSize.Height - mLblText2.Height;
             }
         }
 

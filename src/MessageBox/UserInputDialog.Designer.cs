@@ -41,7 +41,7 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
             // 
             resources.ApplyResources(this.tbUserInput, "tbUserInput");
             this.tbUserInput.Name = "tbUserInput";
-            this.tbUserInput.TextChanged += new System.EventHandler(this.tbName_TextChanged);
+            this.tbUserInput.TextChanged += new System.EventHandler(this.tbUserInput_TextChanged);
             // 
             // btnOK
             // 

@@ -91,7 +91,7 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
             DialogResult = DialogResult.OK;
         }
 
-        void tbName_TextChanged(object sender, EventArgs e)
+        void tbUserInput_TextChanged(object sender, EventArgs e)
         {
             string errorText = string.Empty;
             bool isValid = ((mInputValidator == null) || mInputValidator.InputIsValid(tbUserInput.Text, out errorText));

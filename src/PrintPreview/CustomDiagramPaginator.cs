@@ -51,17 +51,17 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
          // 24 DIPs.
          var x = HundredsOfInch.FromHundredsOfInch(ps.HardMarginX).ToDip();
          var y = HundredsOfInch.FromHundredsOfInch(ps.HardMarginY).ToDip();
-         var dWidth = ps.Landscape ? HundredsOfInch.FromHundredsOfInch(ps.PageWidth).ToDip() : HundredsOfInch.FromHundredsOfInch(ps.PageHeight).ToDip();
-         var dHeight = ps.Landscape ? HundredsOfInch.FromHundredsOfInch(ps.PageHeight).ToDip() : HundredsOfInch.FromHundredsOfInch(ps.PageWidth).ToDip();
+         var pageHeight = ps.Landscape ? HundredsOfInch.FromHundredsOfInch(ps.PageWidth).ToDip() : HundredsOfInch.FromHundredsOfInch(ps.PageHeight).ToDip();
+         var pageWidth = ps.Landscape ? HundredsOfInch.FromHundredsOfInch(ps.PageHeight).ToDip() : HundredsOfInch.FromHundredsOfInch(ps.PageWidth).ToDip();
          var configuredTop = HundredsOfInch.FromHundredsOfInch(ps.Margins.Top).ToDip();
          var configuredLeft = HundredsOfInch.FromHundredsOfInch(ps.Margins.Left).ToDip();
          var configuredRight = HundredsOfInch.FromHundredsOfInch(ps.Margins.Right).ToDip();
          var configuredBottom = HundredsOfInch.FromHundredsOfInch(ps.Margins.Bottom).ToDip();
          mHardMargin = new Thickness(x, y, x, y);
          mConfiguredMargin = new Thickness(configuredLeft, configuredTop, configuredRight, configuredBottom);
-         // Width and height are crossed here and in the two lines above, so the two swaps cancel
-         // out: in landscape PageSize becomes (PageHeight, PageWidth).
-         PageSize = new Size(dHeight, dWidth);
+         // The paper size is given upright, so in landscape the page's width is the paper's height:
+         // PageSize becomes (PageHeight, PageWidth).
+         PageSize = new Size(pageWidth, pageHeight);
       }
 
       /// <summary>
@@ -83,9 +83,9 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
          var pageToPrint = mPagesToPrint[pageNumber];
          // Index is the 1-based PageNumber minus one, so it matches the zero-based page number of
          // the wrapped paginator.
-         var retVal = mPaginator.GetPage(pageToPrint.Index);
+         var sourcePage = mPaginator.GetPage(pageToPrint.Index);
 
-         if (retVal.Visual == null)
+         if (sourcePage.Visual == null)
             return DocumentPage.Missing;
 
          var title = new TextBlock
@@ -138,7 +138,7 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
 
          try
          {
-            UIElement newVisual = (UIElement)retVal.Visual;
+            UIElement newVisual = (UIElement)sourcePage.Visual;
 
             // Force Page do be dumb :)
             var fixedPage = newVisual as FixedPage;

@@ -13,11 +13,10 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
       /// </summary>
       public bool ShowScrollBar
       {
-         // The field name is inverted: it holds true when the bars are shown.
-         get { return mHideScrollBar; }
+         get { return mShowScrollBar; }
          set
          {
-            mHideScrollBar = value;
+            mShowScrollBar = value;
             hScrollBar.Visible = value;
             vScrollBar.Visible = value;
             sidePanel.Visible = value;
@@ -30,7 +29,7 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
          set;
       }
 
-      private bool mHideScrollBar;
+      private bool mShowScrollBar;
 
       /// <summary>
       /// Disable Print shortcut

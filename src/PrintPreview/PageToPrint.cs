@@ -8,9 +8,9 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
    /// </summary>
    public class PageToPrint : IComparable
    {
-      public PageToPrint(int p)
+      public PageToPrint(int pageNumber)
       {
-         PageNumber = p;
+         PageNumber = pageNumber;
       }
 
       public int PageNumber { get; set; }

@@ -119,13 +119,13 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
             }
             else
             {
-                var newVGridPageNumberFocusedRecord = mVGridPageNumber.FocusedRecord;
+                var previousFocusedRecord = mVGridPageNumber.FocusedRecord;
                 if (mPrintControl.SelectedPageIndex > mPrintControlLastSelectedPage)
                     mVGridPageNumber.FocusedRecord++;
                 else if (mPrintControl.SelectedPageIndex < mPrintControlLastSelectedPage)
                     mVGridPageNumber.FocusedRecord--;
 
-                if (mVGridPageNumber.FocusedRecord == newVGridPageNumberFocusedRecord)
+                if (mVGridPageNumber.FocusedRecord == previousFocusedRecord)
                     mPrintControl.SelectedPageIndex = mPrintControlLastSelectedPage;
             }
         }

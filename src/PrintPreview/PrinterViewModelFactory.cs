@@ -60,8 +60,8 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
       pVm.AvailablePaperSizes.Clear();
       // Unnamed sizes are left out because PaperName selects entries by name and ignores empty
       // names anyway.
-      var paperSize = printerSettings.PaperSizes.OfType<PaperSize>().Where(p=>!string.IsNullOrEmpty(p.PaperName));
-      paperSize.ForEach(p => pVm.AvailablePaperSizes.Add(p));
+      var paperSizes = printerSettings.PaperSizes.OfType<PaperSize>().Where(p=>!string.IsNullOrEmpty(p.PaperName));
+      paperSizes.ForEach(p => pVm.AvailablePaperSizes.Add(p));
     }
 
     /// <summary>
@@ -75,8 +75,8 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
       pVm.AvailablePaperSources.Clear(); // safety clear
       // Unnamed sources are left out for the same reason, as PaperSource selects only by a
       // non-empty SourceName.
-      var paperSource = printerSettings.PaperSources.OfType<PaperSource>().Where( ps=>!string.IsNullOrEmpty( ps.SourceName ));
-      paperSource.ForEach( ps => pVm.AvailablePaperSources.Add( ps ) );
+      var paperSources = printerSettings.PaperSources.OfType<PaperSource>().Where( ps=>!string.IsNullOrEmpty( ps.SourceName ));
+      paperSources.ForEach( ps => pVm.AvailablePaperSources.Add( ps ) );
     }
 
     /// <summary>
