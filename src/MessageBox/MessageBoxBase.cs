@@ -227,7 +227,7 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
             // of 70, the form grows by 4 + 30 = 34 px.
             if (size.Height > mLblText.Height)
             {
-                Height = Height + 4 + (Convert.ToInt32(size.Height) - mLblText.Height);                
+                Height = Height + 4 + (size.Height - mLblText.Height);                
             }
         }
 

@@ -161,7 +161,7 @@ namespace Vector.ITE.ApplicationReusables.MessageBox
             if (size.Height > lblInputText.Height)
             {
                 // Grows by the extra label height plus 4 px, in the same way as the message boxes.
-                Height = Height + 4 + (Convert.ToInt32(size.Height) - lblInputText.Height);
+                Height = Height + 4 + (size.Height - lblInputText.Height);
             }
 
             return (ShowDialog(owner));

@@ -27,7 +27,7 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
 
         public PrintPreviewWithSetup(IITeReport report)
         {
-            using (new Utilities.SetWaitCursorForThisBlock((Form)null))
+            using (new Utilities.SetWaitCursorForThisBlock(null))
             {
                 InitializeComponent();
                 mLookUpPaperSize.Properties.Popup += OnPopup;
@@ -172,7 +172,7 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
         {
             try
             {
-                using (new Utilities.SetWaitCursorForThisBlock((Form)null))
+                using (new Utilities.SetWaitCursorForThisBlock(null))
                 {
                     // While the document is still being built its scale factor is not final, so
                     // syncing now would copy a transient value; the next size or configuration
@@ -219,7 +219,7 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
             }
             catch (Exception exception)
             {
-                LogManager.GetCurrentClassLogger().ErrorException(string.Format("SyncReportToViewModel"), exception);
+                LogManager.GetCurrentClassLogger().ErrorException("SyncReportToViewModel", exception);
             }
         }
 
@@ -229,8 +229,7 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
             {
                 return;
             }
-            var printerViewModel = ViewModel.SelectedPrinter;
-            printerViewModel.PageCount = mReport.PrintingSystemBase.PageCount;
+            ViewModel.SelectedPrinter.PageCount = mReport.PrintingSystemBase.PageCount;
         }
 
         private void BtnPrintClick(object sender, EventArgs args)

@@ -473,10 +473,9 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
 
       mSortedPageRangeLookup.Clear();
       PagesToPrint.Clear();
-      PageToPrint printPage;
       foreach( var i in pagesToPrint)
       {
-        printPage = new PageToPrint(i);
+        var printPage = new PageToPrint(i);
         PagesToPrint.Add(printPage);
         // With a repeated page index the later row overwrites the earlier one, so the lookup
         // points at the last occurrence.

@@ -20,8 +20,7 @@ namespace Vector.ITE.ApplicationReusables.PrintPreview
     /// <returns></returns>
     public static PrinterViewModel Create(PrintQueue printQueue, PrinterSettings printerSettings)
     {
-      var result = new PrinterViewModel(printQueue, printerSettings);
-      return result;
+      return new PrinterViewModel(printQueue, printerSettings);
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
 using NLog;
 using Vector.ITE.SharedResources;
@@ -33,8 +32,8 @@ namespace Vector.ITE.ApplicationReusables.SearchPanel
             // The tooltip goes into the designer's container, so Dispose releases it with the panel.
             components = new System.ComponentModel.Container();
             ToolTip toolTip1 = new ToolTip(components);
-            toolTip1.SetToolTip(mBtnNextResult, string.Format(CultureInfo.CurrentCulture, GUIResources.BtnSearchNextToolTip));
-            toolTip1.SetToolTip(mBtnPreviousResult, string.Format(CultureInfo.CurrentCulture, GUIResources.BtnSearchPrevToolTip));
+            toolTip1.SetToolTip(mBtnNextResult, GUIResources.BtnSearchNextToolTip);
+            toolTip1.SetToolTip(mBtnPreviousResult, GUIResources.BtnSearchPrevToolTip);
         }
 
         /// <summary>
