@@ -13,7 +13,7 @@ using static Vector.ITE.ApplicationReusables.Tests.TestSupport;
 namespace Vector.ITE.ApplicationReusables.Tests
 {
     /// <summary>
-    /// Jobs 5-7: the read-only save prompts, the text input dialog and the column chooser.
+    /// The read-only save prompts, the text input dialog and the column chooser.
     /// </summary>
     public class DialogTests
     {

@@ -11,7 +11,7 @@ using static Vector.ITE.ApplicationReusables.Tests.TestSupport;
 namespace Vector.ITE.ApplicationReusables.Tests
 {
     /// <summary>
-    /// Jobs 1-4: the scripted-dialog service, the message box, the hideable box and the delete
+    /// The scripted-dialog service, the message box, the hideable box and the delete
     /// question.
     /// </summary>
     public class MessageBoxTests : IDisposable

@@ -13,7 +13,7 @@ using static Vector.ITE.ApplicationReusables.Tests.TestSupport;
 namespace Vector.ITE.ApplicationReusables.Tests
 {
     /// <summary>
-    /// Job 11: the print dialog prints the pages of the range with the chosen setup and stores it.
+    /// The print dialog prints the pages of the range with the chosen setup and stores it.
     /// </summary>
     public class PrintPreviewWithSetupTests : IDisposable
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace Vector.ITE.ApplicationReusables.Tests
 {
     /// <summary>
-    /// Job 11, the print dialog's model: page range, margins, scale, the stored setup and the
+    /// The print dialog's model: page range, margins, scale, the stored setup and the
     /// settings carried to a newly selected printer (the CUPS printer PDF).
     /// </summary>
     public class PrintSetupTests

@@ -14,7 +14,7 @@ using static Vector.ITE.ApplicationReusables.Tests.TestSupport;
 namespace Vector.ITE.ApplicationReusables.Tests
 {
     /// <summary>
-    /// Jobs 8-10: the search panel, the library search paths and the call on the UI thread.
+    /// The search panel, the library search paths and the call on the UI thread.
     /// </summary>
     public class SearchTests
     {
